@@ -1,4 +1,4 @@
-namespace Calritra.CalritraWebfService {
+namespace Calritra {
     using System;
     
     
@@ -163,18 +163,6 @@ namespace Calritra.CalritraWebfService {
         private System.Threading.SendOrPostCallback onCloseCompletedDelegate;
         
         public MiteToClient() {
-        }
-        
-        public MiteToClient(string endpointConfigurationName) : 
-                base(endpointConfigurationName) {
-        }
-        
-        public MiteToClient(string endpointConfigurationName, string remoteAddress) : 
-                base(endpointConfigurationName, remoteAddress) {
-        }
-        
-        public MiteToClient(string endpointConfigurationName, System.ServiceModel.EndpointAddress remoteAddress) : 
-                base(endpointConfigurationName, remoteAddress) {
         }
         
         public MiteToClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 
