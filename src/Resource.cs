@@ -3,6 +3,19 @@
 namespace Calritra {
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "1.0.0.0")]
 	public partial class Resource {
+		public class Animation {
+			
+			public const int slide_in_left = 2131034112;
+			public const int slide_out_left = 2131034113;
+			
+			static Animation() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Animation() {
+			}
+		}
+		
 		public class Drawable {
 			
 			public const int abc_ab_share_pack_mtrl_alpha = 2130837504;
@@ -64,7 +77,7 @@ namespace Calritra {
 			public const int abc_textfield_search_activated_mtrl_alpha = 2130837560;
 			public const int abc_textfield_search_default_mtrl_alpha = 2130837561;
 			public const int abc_textfield_search_material = 2130837562;
-			public const int about = 2130837563;
+			public const int ic_about = 2130837563;
 			public const int ActionSheetTitle = 2130837564;
 			public const int ActivatedListBackground = 2130837565;
 			public const int activatedlistitem = 2130837566;
@@ -74,6 +87,8 @@ namespace Calritra {
 			public const int battery = 2130837570;
 			public const int bg_map_info = 2130837571;
 			public const int button_text_color = 2130837572;
+			public const int carOfflineIcon = 2130837690;
+			public const int carOnlineIcon = 2130837691;
 			public const int cast_ic_notification_0 = 2130837573;
 			public const int cast_ic_notification_1 = 2130837574;
 			public const int cast_ic_notification_2 = 2130837575;
@@ -110,7 +125,7 @@ namespace Calritra {
 			public const int datepasttime = 2130837606;
 			public const int dateposition = 2130837607;
 			public const int distance = 2130837608;
-			public const int drawershadow = 2130837609;
+			public const int left_drawer_shadow = 2130837609;
 			public const int driver = 2130837610;
 			public const int ExpandableLayoutBackGround = 2130837611;
 			public const int fuel = 2130837612;
@@ -123,6 +138,8 @@ namespace Calritra {
 			public const int ic_cast_on_1_light = 2130837619;
 			public const int ic_cast_on_2_light = 2130837620;
 			public const int ic_cast_on_light = 2130837621;
+			public const int ic_list = 2130837692;
+			public const int ic_map = 2130837693;
 			public const int ic_media_pause = 2130837622;
 			public const int ic_media_play = 2130837623;
 			public const int ic_media_route_disabled_mono_dark = 2130837624;
@@ -143,7 +160,7 @@ namespace Calritra {
 			public const int ic_setting_light = 2130837639;
 			public const int Icon = 2130837640;
 			public const int Key = 2130837641;
-			public const int logout = 2130837642;
+			public const int ic_exit = 2130837642;
 			public const int MainMenu = 2130837643;
 			public const int MapCenter = 2130837644;
 			public const int MapCenter_big = 2130837645;
@@ -164,9 +181,9 @@ namespace Calritra {
 			public const int mr_ic_settings_dark = 2130837660;
 			public const int mr_ic_settings_light = 2130837661;
 			public const int notification_template_icon_bg = 2130837689;
-			public const int Offline = 2130837662;
+			public const int red_icon = 2130837662;
 			public const int offline_big = 2130837663;
-			public const int Online = 2130837664;
+			public const int green_icon = 2130837664;
 			public const int online_big = 2130837665;
 			public const int pergomobile = 2130837666;
 			public const int personnel = 2130837667;
@@ -175,10 +192,10 @@ namespace Calritra {
 			public const int powered_by_google_light = 2130837670;
 			public const int radio_checked = 2130837671;
 			public const int radio_unchecked = 2130837672;
-			public const int reports = 2130837673;
+			public const int ic_report = 2130837673;
 			public const int satellitehdop = 2130837674;
 			public const int Search = 2130837675;
-			public const int settings = 2130837676;
+			public const int ic_setting = 2130837676;
 			public const int slt_as_ios7_cancel_bt = 2130837677;
 			public const int slt_as_ios7_other_bt_bottom = 2130837678;
 			public const int slt_as_ios7_other_bt_middle = 2130837679;
@@ -190,6 +207,7 @@ namespace Calritra {
 			public const int User = 2130837685;
 			public const int Vehicles = 2130837686;
 			public const int VehiclesWhite = 2130837687;
+			public const int warning = 2130837694;
 			public const int world_map = 2130837688;
 			
 			static Drawable() {
@@ -201,21 +219,22 @@ namespace Calritra {
 		}
 		public class Id {
 			
-			public const int InfoSnippet = 2131361917;
-			public const int InfoTitle = 2131361916;
+			public const int txtSnippetDetail = 2131361917;
+			public const int txtSnippetTitle = 2131361916;
 			public const int LatLonimage = 2131361997;
-			public const int MainRightLayout = 2131361909;
-			public const int Map = 2131361913;
-			public const int MapCenterImage = 2131361979;
-			public const int ReportsWebView = 2131361954;
+			public const int main_right_layout = 2131361909;
+			public const int map = 2131361913;
+			public const int imgMapCenter = 2131361979;
+			public const int reports_webView = 2131361954;
 			public const int Satelliteimage = 2131361991;
 			public const int SegmentedGroup = 2131361921;
-			public const int SettingsContainer = 2131361915;
+			public const int settingsContainer = 2131361915;
 			public const int SettingsImageButton = 2131361914;
-			public const int VehicleOnOffImage = 2131361974;
-			public const int VisibleLabelSwitch = 2131361925;
-			public const int aboutwebview = 2131361894;
+			public const int imgTerminalIcon = 2131361974;
+			public const int visibleLabelSwitch = 2131361925;
+			public const int aboutWebView = 2131361894;
 			public const int action0 = 2131361941;
+			public const int actionSheetButtons = 2131362012;
 			public const int action_bar = 2131361879;
 			public const int action_bar_activity_content = 2131361793;
 			public const int action_bar_container = 2131361878;
@@ -230,7 +249,7 @@ namespace Calritra {
 			public const int action_mode_bar = 2131361876;
 			public const int action_mode_bar_stub = 2131361875;
 			public const int action_mode_close_button = 2131361852;
-			public const int actionvehicles = 2131362011;
+			public const int action_toggle_right_panel = 2131362011;
 			public const int activity_chooser_view_content = 2131361853;
 			public const int addressimage = 2131361977;
 			public const int adjust_height = 2131361825;
@@ -247,7 +266,7 @@ namespace Calritra {
 			public const int btnSatellite = 2131361923;
 			public const int btnSetServerAddress = 2131361957;
 			public const int btnSettingLogin = 2131361965;
-			public const int btnUserLogin = 2131361972;
+			public const int btnLogin = 2131361972;
 			public const int buttonPanel = 2131361869;
 			public const int buttons = 2131361938;
 			public const int buyButton = 2131361808;
@@ -256,12 +275,12 @@ namespace Calritra {
 			public const int cancel_action = 2131361942;
 			public const int cast_notification_id = 2131361792;
 			public const int checkbox = 2131361871;
-			public const int checkedTextView1 = 2131361904;
+			public const int rowtextview = 2131361904;
 			public const int chronometer = 2131361948;
 			public const int classic = 2131361816;
 			public const int collapseActionView = 2131361839;
 			public const int contentPanel = 2131361864;
-			public const int contentframe = 2131361907;
+			public const int content_frame = 2131361907;
 			public const int cpanel = 2131361902;
 			public const int custom = 2131361868;
 			public const int customPanel = 2131361867;
@@ -277,7 +296,7 @@ namespace Calritra {
 			public const int disconnect = 2131361939;
 			public const int distanceimage = 2131362003;
 			public const int donate_with_google = 2131361815;
-			public const int drawerlayout = 2131361906;
+			public const int drawer_layout = 2131361906;
 			public const int driverimage = 2131362001;
 			public const int dropdown = 2131361844;
 			public const int edit_query = 2131361881;
@@ -298,13 +317,13 @@ namespace Calritra {
 			public const int ifRoom = 2131361840;
 			public const int image = 2131361855;
 			public const int info = 2131361952;
-			public const int leftdrawer = 2131361908;
+			public const int left_drawer = 2131361908;
 			public const int line1 = 2131361946;
 			public const int line3 = 2131361950;
 			public const int listMode = 2131361827;
 			public const int list_item = 2131361857;
-			public const int mainToolbar = 2131361905;
-			public const int mapLabelLayout = 2131361918;
+			public const int toolbar_actionBar = 2131361905;
+			public const int linearMapMarker = 2131361918;
 			public const int match_parent = 2131361810;
 			public const int mbg = 2131361896;
 			public const int media_actions = 2131361944;
@@ -323,14 +342,14 @@ namespace Calritra {
 			public const int parentPanel = 2131361860;
 			public const int personnelimage = 2131362005;
 			public const int personnelphoneimage = 2131362007;
-			public const int pinnedlist = 2131362010;
+			public const int pinnedListView = 2131362010;
 			public const int play_pause = 2131361933;
 			public const int production = 2131361804;
 			public const int progress_circular = 2131361798;
 			public const int progress_horizontal = 2131361799;
 			public const int radio = 2131361873;
-			public const int rememberSwitch = 2131361971;
-			public const int rightdrawer = 2131361912;
+			public const int swRememberLogin = 2131361971;
+			public const int right_drawer = 2131361912;
 			public const int route_name = 2131361928;
 			public const int sandbox = 2131361805;
 			public const int satellite = 2131361823;
@@ -387,20 +406,20 @@ namespace Calritra {
 			public const int txtActionTitle = 2131361899;
 			public const int txtAddress = 2131361978;
 			public const int txtBattery = 2131361984;
-			public const int txtCompanyName = 2131361955;
-			public const int txtDateOffline = 2131361994;
-			public const int txtDateOnline = 2131361990;
-			public const int txtDistance = 2131362004;
+			public const int txtSectionName = 2131361955;
+			public const int txtOfflineDate = 2131361994;
+			public const int txtOnlineDate = 2131361990;
+			public const int txtKmInfo = 2131362004;
 			public const int txtDriver = 2131362002;
-			public const int txtFuel = 2131362000;
-			public const int txtLatLon = 2131361998;
-			public const int txtMapLabel = 2131361919;
+			public const int txtFuelTank = 2131362000;
+			public const int txtLocation = 2131361998;
+			public const int textView = 2131361919;
 			public const int txtPassword = 2131361970;
-			public const int txtPastTime = 2131361988;
+			public const int txtOfflineTime = 2131361988;
 			public const int txtPersonnel = 2131362006;
-			public const int txtPersonnelPhone = 2131362008;
+			public const int txtPersonPhone = 2131362008;
 			public const int txtPositionDate = 2131361986;
-			public const int txtSatellite = 2131361992;
+			public const int txtSatelliteInfo = 2131361992;
 			public const int txtServerAddress = 2131361968;
 			public const int txtSettingPassword = 2131361961;
 			public const int txtSettingServerAddress = 2131361964;
@@ -408,7 +427,7 @@ namespace Calritra {
 			public const int txtSpeed = 2131361982;
 			public const int txtTemperature = 2131361996;
 			public const int txtTerminalCount = 2131361910;
-			public const int txtTerminalName = 2131361976;
+			public const int txtLongName = 2131361976;
 			public const int txtTerminalSearch = 2131361911;
 			public const int txtUserName = 2131361969;
 			public const int txtVehicleSearch = 2131362009;
@@ -477,13 +496,13 @@ namespace Calritra {
 			public const int About = 2130968601;
 			public const int ActionSheet = 2130968602;
 			public const int ExpandableVehicleListItem = 2130968603;
-			public const int ListViewItem = 2130968604;
-			public const int Main = 2130968605;
-			public const int MainRightListViewItem = 2130968606;
-			public const int Map = 2130968607;
-			public const int MapInfoWindow = 2130968608;
-			public const int MapLabel = 2130968609;
-			public const int MapSettings = 2130968610;
+			public const int CustomListViewItem = 2130968604;
+			public const int MainScreen = 2130968605;
+			public const int CustomRightListItem = 2130968606;
+			public const int map_frag = 2130968607;
+			public const int map_custom_infowindow = 2130968608;
+			public const int map_marker_label = 2130968609;
+			public const int map_settings_frag = 2130968610;
 			public const int mr_media_route_chooser_dialog = 2130968611;
 			public const int mr_media_route_controller_material_dialog_b = 2130968612;
 			public const int mr_media_route_list_item = 2130968613;
@@ -495,17 +514,17 @@ namespace Calritra {
 			public const int notification_template_media = 2130968619;
 			public const int notification_template_part_chronometer = 2130968620;
 			public const int notification_template_part_time = 2130968621;
-			public const int Reports = 2130968622;
-			public const int SectionListViewItem = 2130968623;
+			public const int reports_frag = 2130968622;
+			public const int SectionItemLayout = 2130968623;
 			public const int select_dialog_item_material = 2130968624;
 			public const int select_dialog_multichoice_material = 2130968625;
 			public const int select_dialog_singlechoice_material = 2130968626;
-			public const int ServiceAddress = 2130968627;
-			public const int Settings = 2130968628;
+			public const int ServerAddressWindow = 2130968627;
+			public const int settings_frag = 2130968628;
 			public const int support_simple_spinner_dropdown_item = 2130968629;
 			public const int UserLogin = 2130968630;
-			public const int VehicleDetailListItem = 2130968631;
-			public const int VehicleList = 2130968632;
+			public const int TerminalListItemLayout = 2130968631;
+			public const int VehicleListLayout = 2130968632;
 			
 			static Layout() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -517,7 +536,7 @@ namespace Calritra {
 		
 		public class Menu {
 			
-			public const int ActionMenu = 2131623936;
+			public const int mainmenu = 2131623936;
 			
 			static Menu() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -586,7 +605,7 @@ namespace Calritra {
 			public const int cast_notification_connected_message = 2131230722;
 			public const int cast_notification_connecting_message = 2131230721;
 			public const int cast_notification_disconnect = 2131230723;
-			public const int closeDrawer = 2131230796;
+			public const int drawer_close = 2131230796;
 			public const int common_android_wear_notification_needs_update_text = 2131230728;
 			public const int common_android_wear_update_text = 2131230741;
 			public const int common_android_wear_update_title = 2131230739;
@@ -634,7 +653,7 @@ namespace Calritra {
 			public const int mr_media_route_controller_stop = 2131230773;
 			public const int mr_system_route_name = 2131230768;
 			public const int mr_user_route_category_name = 2131230769;
-			public const int openDrawer = 2131230795;
+			public const int drawer_open = 2131230795;
 			public const int status_bar_notification_info_overflow = 2131230791;
 			public const int store_picture_message = 2131230759;
 			public const int store_picture_title = 2131230758;

@@ -164,11 +164,11 @@ namespace Calritra.BaseAdapters
                 // "01.03:05".
                 var diff = DateTime.Now.Subtract(item.PositionDate);
                 txtOfflineTime.Text = diff.ToString(@"dd\.hh\:mm");
-                // OnlineDate and OfflineDate must both be set here, because .Value throws when
-                // they are null.
-                txtOnlineDate.Text = item.OnlineDate.Value.ToString("dd.MM.yyyy HH:mm:ss");
+                // A terminal that has never gone online or offline has no such date: its field
+                // stays empty.
+                txtOnlineDate.Text = item.OnlineDate.HasValue ? item.OnlineDate.Value.ToString("dd.MM.yyyy HH:mm:ss") : string.Empty;
                 txtSatelliteInfo.Text = string.Format("{0} / {1}", item.Satellite , item.Hdop);
-                txtOfflineDate.Text = item.OfflineDate.Value.ToString("dd.MM.yyyy HH:mm:ss");
+                txtOfflineDate.Text = item.OfflineDate.HasValue ? item.OfflineDate.Value.ToString("dd.MM.yyyy HH:mm:ss") : string.Empty;
                 txtTemperature.Text = string.Format("{0} °C", item.Temperature);
 
                 txtLocation.Text = string.Format("{0} / {1}", item.Latitude, item.Longitude);
