@@ -39,7 +39,7 @@ namespace Calritra.Tests
         public Device Device;
         readonly server::MiteToServer.Server service = new server::MiteToServer.Server();
         readonly string dataFile;
-        string positions = "";
+        string positions = "", companies = Companies;
 
         public Phone(bool start = true)
         {
@@ -70,13 +70,18 @@ namespace Calritra.Tests
         /// <summary>Runs device commands, one a line; returns what the device printed.</summary>
         public string Do(string commands)
         {
-            return string.Concat(commands.Split('\n').Select(c => Device.Run(c.Trim())));
+            string printed = string.Concat(commands.Split('\n').Select(c => Device.Run(c.Trim())));
+            Printed += printed;
+            return printed;
         }
+
+        /// <summary>All that the device printed through Do and Until.</summary>
+        public string Printed = "";
 
         /// <summary>Lets the UI thread run until the condition holds (service answers arrive).</summary>
         public bool Until(Func<bool> condition, double seconds = 15)
         {
-            for (var end = DateTime.Now.AddSeconds(seconds); DateTime.Now < end; Device.Run("wait 0.1"))
+            for (var end = DateTime.Now.AddSeconds(seconds); DateTime.Now < end; Printed += Device.Run("wait 0.1"))
                 if (condition())
                     return true;
             return condition();
@@ -109,9 +114,16 @@ namespace Calritra.Tests
             WriteData();
         }
 
+        /// <summary>Changes the service's terminal data, e.g. a driver.</summary>
+        public void Replace(string oldText, string newText)
+        {
+            companies = companies.Replace(oldText, newText);
+            WriteData();
+        }
+
         void WriteData()
         {
-            File.WriteAllText(dataFile, "<MiteTo>" + Users + Companies + "<Positions StartPk='100'>" + positions + "</Positions></MiteTo>");
+            File.WriteAllText(dataFile, "<MiteTo>" + Users + companies + "<Positions StartPk='100'>" + positions + "</Positions></MiteTo>");
         }
 
         public void Dispose()
