@@ -1,4 +1,5 @@
 using Android.Content;
+using Android.Graphics;
 using Android.Util;
 using Android.Widget;
 using Calritra.Helpers;
@@ -97,6 +98,16 @@ namespace Android.Griffin
                     id = adapter.GetItemId(sectionPosition)
                 };
             }
+        }
+
+        /// <summary>
+        /// Draws the pinned row over the list's rows.
+        /// </summary>
+        protected override void DispatchDraw(Canvas canvas)
+        {
+            base.DispatchDraw(canvas);
+            if (mPinnedSection != null)
+                DrawChild(canvas, mPinnedSection.view, DrawingTime);
         }
 
         public void destroyPinnedShadow()

@@ -126,6 +126,7 @@ namespace Android.Graphics
     public class Canvas : Java.Lang.Object
     {
         internal readonly Bitmap bitmap;
+        internal readonly System.Collections.Generic.List<Android.Views.View> drawn = new System.Collections.Generic.List<Android.Views.View>();
 
         public Canvas(Bitmap bitmap) { this.bitmap = bitmap; }
     }

@@ -521,5 +521,23 @@ namespace Android.Views
         }
 
         internal override IEnumerable<View> Children(bool shown) { return children; }
+
+        public long DrawingTime { get { return 0; } }
+
+        /// <summary>Children are shown by the screen dump; what a subclass draws over them is recorded.</summary>
+        protected virtual void DispatchDraw(Canvas canvas) { }
+
+        protected virtual bool DrawChild(Canvas canvas, View child, long drawingTime)
+        {
+            canvas.drawn.Add(child);
+            return true;
+        }
+
+        internal List<View> DrawnOver()
+        {
+            var canvas = new Canvas(null);
+            DispatchDraw(canvas);
+            return canvas.drawn;
+        }
     }
 }

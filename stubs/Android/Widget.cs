@@ -435,6 +435,12 @@ namespace Android.Widget
                 if (row.Length > 0)
                     sb.Append(row.ToString().Insert(depth * 2 + 2, "#" + (FirstVisiblePosition + i) + " "));
             }
+            foreach (var v in DrawnOver())
+            {
+                var row = new StringBuilder();
+                v.Dump(row, depth + 1);
+                sb.Append(row.ToString().Insert(depth * 2 + 2, "pinned "));
+            }
         }
     }
 }

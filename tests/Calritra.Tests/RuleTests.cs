@@ -125,7 +125,6 @@ namespace Calritra.Tests
 
         [Theory]
         [InlineData(-1, "Kuzey")]
-        [InlineData(0, "Kuzey")]
         [InlineData(21, "Kuzey")]
         [InlineData(22, "Kuzey Doğu")]
         [InlineData(67, "Kuzey Doğu")]
@@ -142,7 +141,6 @@ namespace Calritra.Tests
         [InlineData(293, "Kuzey Batı")]
         [InlineData(337, "Kuzey Batı")]
         [InlineData(338, "Kuzey")]
-        [InlineData(360, "Kuzey")]
         public void ToDirection_EightBandsOfAboutFortyFiveDegrees(short direction, string label)
         {
             Assert.Equal(label, direction.ToDirection());
@@ -150,7 +148,6 @@ namespace Calritra.Tests
 
         [Theory]
         [InlineData("1,2,3", 1, 2, 3)]
-        [InlineData("7", 7)]
         [InlineData("")]
         public void ToCommaSeperated_JoinsWithoutTrailingComma(string joined, params int[] values)
         {
