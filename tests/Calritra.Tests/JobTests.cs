@@ -1,4 +1,6 @@
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Linq;
 using Android.Support.V4.Widget;
 using Android.Webkit;
@@ -277,10 +279,16 @@ namespace Calritra.Tests
         public void J19_BackgroundAndReturnSignInAgainKeepingFlags()
         {
             using var phone = new Phone();
-            phone.Do("type txtWindowServiceAddress " + phone.Address + "\nclick btnSetServerAddress\ntype txtUserName admin\ntype txtPassword admin123");
+            var silent = new TcpListener(IPAddress.Loopback, 0);
+            silent.Start();
+            phone.Do("type txtWindowServiceAddress " + silent.LocalEndpoint + "\nclick btnSetServerAddress\ntype txtUserName admin\ntype txtPassword admin123\nclick btnLogin");
+            Assert.Contains("Giriş yapılıyor...", phone.Dialog);
             var client = GlobalClass.Instance.Client;
             phone.Do("home\nresume");
+            Assert.Empty(phone.Device.Dialogs);
             Assert.NotSame(client, GlobalClass.Instance.Client);
+            silent.Stop();
+            phone.Do("click txtServerAddress");
             phone.SignIn();
             phone.Do("marker 34 KLM 482 (Cekici)\nclick Hareket alarmı");
             var terminals = GlobalClass.Instance.Terminals;
