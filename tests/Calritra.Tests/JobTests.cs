@@ -45,11 +45,16 @@ namespace Calritra.Tests
             using var phone = new Phone();
             phone.Do("back\nclick btnLogin");
             Assert.Contains("Sunucu adresi girişi yapmalısınız!", phone.Dialog);
-            phone.Do("back\nclick txtServerAddress\ntype txtWindowServiceAddress " + phone.Address + "\nclick btnSetServerAddress\nclick btnLogin");
+            phone.Do("back\nclick txtServerAddress\ntype txtWindowServiceAddress " + phone.Address + "\nclick btnSetServerAddress\ntype txtPassword x");
+            phone.SetText(Resource.Id.txtUserName, "   ");
+            phone.Do("click btnLogin");
             Assert.Contains("Kullanıcı adı girişi yapmalısınız!", phone.Dialog);
-            phone.Do("back\ntype txtUserName admin\nclick btnLogin");
+            phone.Do("back\ntype txtUserName admin");
+            phone.SetText(Resource.Id.txtPassword, " ");
+            phone.Do("click btnLogin");
             Assert.Contains("Şifre girişi yapmalısınız!", phone.Dialog);
             Assert.IsType<UserLoginActivity>(phone.Top);
+            Assert.False(File.Exists(Path.Combine(phone.Home, "user.xml")));
         }
 
         [Fact]

@@ -96,6 +96,14 @@ namespace Calritra.Tests
             return Top.FindViewById<T>(id);
         }
 
+        /// <summary>Sets a field's text on the UI thread: typed commands cannot carry blanks only.</summary>
+        public void SetText(int id, string text)
+        {
+            var a = Top;
+            a.RunOnUiThread(() => a.FindViewById<Android.Widget.TextView>(id).Text = text);
+            Do("wait 0");
+        }
+
         public string Dialog { get { return Device.Dialogs.LastOrDefault()?.ToString(); } }
 
         /// <summary>From the app's start to the main screen, through the address dialog and the login.</summary>

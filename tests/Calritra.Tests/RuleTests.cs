@@ -24,14 +24,6 @@ namespace Calritra.Tests
             return GlobalClass.Instance.Terminals.First(t => t.TerminalId == id);
         }
 
-        /// <summary>Sets a field's text on the UI thread: typed commands cannot carry blanks only.</summary>
-        static void SetText(Phone phone, int id, string text)
-        {
-            var a = phone.Top;
-            a.RunOnUiThread(() => a.FindViewById<TextView>(id).Text = text);
-            phone.Do("wait 0");
-        }
-
         [Fact]
         public void PositionRecords_AppliedByTypeOlderSkippedLastPkHighest()
         {
@@ -186,23 +178,6 @@ namespace Calritra.Tests
         }
 
         [Fact]
-        public void LoginChecks_AddressUserNameAndPasswordRequired()
-        {
-            using var phone = new Phone();
-            phone.Do("back\nclick btnLogin");
-            Assert.Contains("\"Sunucu adresi girişi yapmalısınız!\"", phone.Dialog);
-            phone.Do("back\nclick txtServerAddress\ntype txtWindowServiceAddress " + phone.Address + "\nclick btnSetServerAddress\ntype txtPassword x");
-            SetText(phone, Resource.Id.txtUserName, "   ");
-            phone.Do("click btnLogin");
-            Assert.Contains("\"Kullanıcı adı girişi yapmalısınız!\"", phone.Dialog);
-            phone.Do("back\ntype txtUserName admin");
-            SetText(phone, Resource.Id.txtPassword, " ");
-            phone.Do("click btnLogin");
-            Assert.Contains("\"Şifre girişi yapmalısınız!\"", phone.Dialog);
-            Assert.False(File.Exists(Path.Combine(phone.Home, "user.xml")));
-        }
-
-        [Fact]
         public void SettingsChecks_FieldsRequiredThenSavedEncrypted()
         {
             using var phone = new Phone();
@@ -210,11 +185,11 @@ namespace Calritra.Tests
             phone.Do("option home\nitem left_drawer 2\ntype txtSettingServerAddress\nclick btnSettingLogin");
             Assert.Contains("\"Sunucu adresi girişi yapmalısınız!\"", phone.Dialog);
             phone.Do("back\ntype txtSettingServerAddress 127.0.0.1:9999");
-            SetText(phone, Resource.Id.txtSettingUser, "  ");
+            phone.SetText(Resource.Id.txtSettingUser, "  ");
             phone.Do("click btnSettingLogin");
             Assert.Contains("\"Kullanıcı adı girişi yapmalısınız!\"", phone.Dialog);
             phone.Do("back\ntype txtSettingUser yeni");
-            SetText(phone, Resource.Id.txtSettingPassword, " ");
+            phone.SetText(Resource.Id.txtSettingPassword, " ");
             phone.Do("click btnSettingLogin");
             Assert.Contains("\"Şifre girişi yapmalısınız!\"", phone.Dialog);
             phone.Do("back\ntype txtSettingPassword sifre9\nclick btnSettingLogin");
