@@ -596,8 +596,8 @@ namespace Calritra.ActivityClass
 		}
 
 		/// <summary>
-		/// Drives the polling loop. Every branch except the caught exception calls
-		/// StartTerminalMonitoring again, so each reply triggers the next request.
+		/// Drives the polling loop. Every branch calls StartTerminalMonitoring again, so each
+		/// reply triggers the next request.
 		/// </summary>
 		void Client_GetLastPositionsCompleted(object sender, GetLastPositionsCompletedEventArgs e)
 		{
@@ -611,9 +611,9 @@ namespace Calritra.ActivityClass
 						{
 							bool IsOnOff = false;
 							var t = globalvar.Terminals.FirstOrDefault(x => x.TerminalId == lp.Terminal);
-							// Skips a record older than the position already shown, so a late
-							// reply cannot move a vehicle backwards.
-							if (lp.LogDate.Value < t.PositionDate)
+							// Skips a record of a terminal the app does not hold, and one older than
+							// the position already shown, so a late reply cannot move a vehicle backwards.
+							if (t == null || lp.LogDate.Value < t.PositionDate)
 								continue;
 							if (t != null)
 							{
@@ -682,6 +682,9 @@ namespace Calritra.ActivityClass
 					catch (Exception ex)
 					{
 						var msg = ex.Message;
+						// A batch that fails is passed over, so that polling goes on.
+						globalvar.LastPk = e.Result.Result.Max(x => x.Pk);
+						StartTerminalMonitoring();
 					}
 
 				}
@@ -702,7 +705,8 @@ namespace Calritra.ActivityClass
 			if (e.Error == null && e.Result.Status.Success && !String.IsNullOrEmpty(e.Result.Result.TerminalId))
 			{
 				var t = globalvar.Terminals.FirstOrDefault(x => x.TerminalId == e.Result.Result.TerminalId);
-				t.Driver = e.Result.Result.Driver;
+				if (t != null)
+					t.Driver = e.Result.Result.Driver;
 			}
 		}
 
@@ -837,7 +841,8 @@ namespace Calritra.ActivityClass
 		private void HideKeyboard()
 		{
 			InputMethodManager imm = (InputMethodManager)this.GetSystemService(Context.InputMethodService);
-			imm.HideSoftInputFromWindow(this.CurrentFocus.WindowToken, 0);
+			if (this.CurrentFocus != null)
+				imm.HideSoftInputFromWindow(this.CurrentFocus.WindowToken, 0);
 		}
 
 		public override void OnBackPressed()

@@ -232,6 +232,12 @@ namespace Calritra.Global
 
             _myBasicHttpBinding.Security.Mode = BasicHttpSecurityMode.None;
 
+            _myBasicHttpBinding.ReaderQuotas = new XmlDictionaryReaderQuotas
+            {
+                MaxArrayLength = 0x7ffffffe,
+                MaxStringContentLength = 0x500000
+            };
+
             var customBinding = new CustomBinding(_myBasicHttpBinding);
 
             var customBinding1 = new CustomBinding(_myBasicHttpBinding);
@@ -239,12 +245,6 @@ namespace Calritra.Global
             // Specify that we will accept cookie.
             customBinding.Elements.Insert(0, new HttpCookieContainerBindingElement());
             customBinding1.Elements.Insert(0, new HttpCookieContainerBindingElement());
-
-            _myBasicHttpBinding.ReaderQuotas = new XmlDictionaryReaderQuotas
-            {
-                MaxArrayLength = 0x7ffffffe,
-                MaxStringContentLength = 0x500000
-            };
 
             Client = new MiteToClient(customBinding, new System.ServiceModel.EndpointAddress(endpoint));
             Client.CookieContainer = new System.Net.CookieContainer();

@@ -163,6 +163,7 @@ namespace Calritra.Tests
             phone.SignIn();
             phone.Do("marker 34 KLM 482 (Cekici)\nclick Ekranda tut\nmarker 34 KLM 482 (Cekici)\nclick Hareket alarmı");
             phone.Do("option action_toggle_right_panel\nitem right_drawer 1");
+            phone.Replace("<Company Pk='2' CompanyName='Ege'>", "<Company Pk='2' CompanyName='Ege'><Terminal TerminalId='T4' />");
             phone.AddPosition(101, "T1", 4, "2025-05-14T10:00:00");
             Assert.True(phone.Until(() => GlobalClass.Instance.LastPk == 101));
             string screen = phone.Screen;
@@ -170,6 +171,13 @@ namespace Calritra.Tests
             Assert.Contains("camera 41.1,29.1 zoom 16", screen);
             Assert.Contains("sound warning", phone.Printed);
             Assert.Contains("\"Cekici 30 km/h\"", phone.Screen);
+            // A record of a terminal the app does not hold is passed over, the rest of its batch shown;
+            // a batch that fails (a record with no date) does not stop polling.
+            phone.AddPosition(102, "T4", 4, "2025-05-14T10:00:00");
+            phone.AddPosition(103, "T2", 4, "2025-05-14T10:00:00");
+            Assert.True(phone.Until(() => phone.Screen.Contains("marker \"41 AFN 263 (Kamyon)\" 41.1,29.1")));
+            phone.AddPosition(104, "T3", 4, null);
+            Assert.True(phone.Until(() => GlobalClass.Instance.LastPk == 104));
         }
 
         [Fact]

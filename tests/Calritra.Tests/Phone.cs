@@ -115,10 +115,10 @@ namespace Calritra.Tests
                 throw new Exception("not signed in: " + Screen);
         }
 
-        /// <summary>Adds a position record to the service's data; the next poll serves it.</summary>
+        /// <summary>Adds a position record (no date where logDate is null) to the service's data; the next poll serves it.</summary>
         public void AddPosition(long pk, string terminal, int raType, string logDate, string extra = "")
         {
-            positions += string.Format("<Position Pk='{0}' Terminal='{1}' RaType='{2}' LogDate='{3}' Latitude='41.1' Longitude='29.1' Address='Yeni' Speed='30' Direction='10' Battery='50' Satellite='5' HDOP='1' Temperature='1' FuelTank='9' Distance='2.5' GPSKm='9' VehicleKm='9' {4}/>", pk, terminal, raType, logDate, extra);
+            positions += string.Format("<Position Pk='{0}' Terminal='{1}' RaType='{2}' {3}Latitude='41.1' Longitude='29.1' Address='Yeni' Speed='30' Direction='10' Battery='50' Satellite='5' HDOP='1' Temperature='1' FuelTank='9' Distance='2.5' GPSKm='9' VehicleKm='9' {4}/>", pk, terminal, raType, logDate == null ? "" : "LogDate='" + logDate + "' ", extra);
             WriteData();
         }
 
