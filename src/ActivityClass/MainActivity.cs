@@ -98,7 +98,7 @@ namespace Calritra.ActivityClass
 			// The count is taken only once, at creation, from the terminals loaded before this
 			// activity started.
 			txtTerminalCount.Text = string.Format("Liste ({0})", globalvar.Terminals.Count);
-			drawerList.Adapter = new CusotmListAdapter(this, listmenu);
+			drawerList.Adapter = new CustomListAdapter(this, listmenu);
 
 			filterTerminal = new ObservableCollection<Terminal>(globalvar.Terminals);
 			rightAdapter = new CustomRightListAdapter(this, filterTerminal);
@@ -629,7 +629,7 @@ namespace Calritra.ActivityClass
 										// Going online resets the trip distance. Line 589 then
 										// adds each record's Distance to this running total.
 										t.Distance = 0;
-										// IsOnOff tells UpdateTerminalOnOfImage to redraw the
+										// IsOnOff tells UpdateTerminalOnOffImage to redraw the
 										// right-hand list, because the online/offline icon
 										// changed.
 										IsOnOff = true;
@@ -670,7 +670,7 @@ namespace Calritra.ActivityClass
 							mapFragment.UpdateMarkerPosition(t);
 							// Views may only be touched on the UI thread, so list updates are
 							// posted there.
-							RunOnUiThread(() => { UpdateTerminalOnOfImage(t, IsOnOff); });
+							RunOnUiThread(() => { UpdateTerminalOnOffImage(t, IsOnOff); });
 							RunOnUiThread(() => { vehicleListFragment.UpdateTerminal(t); });
 						}
 						// Moves the cursor to the highest Pk in this batch so the next request
@@ -726,7 +726,7 @@ namespace Calritra.ActivityClass
 			drawerRightList.Adapter = rightAdapter;
 		}
 
-		private void UpdateTerminalOnOfImage(Terminal terminal, bool isOnOff)
+		private void UpdateTerminalOnOffImage(Terminal terminal, bool isOnOff)
 		{
 			if (rightAdapter != null)
 			{
@@ -810,20 +810,20 @@ namespace Calritra.ActivityClass
 			{
 				// mainMenu is set in OnCreateOptionsMenu. The right-panel toggle is offered only
 				// on the map.
-				var toffl = mainMenu.FindItem(Resource.Id.action_toggle_right_panel);
+				var toggleItem = mainMenu.FindItem(Resource.Id.action_toggle_right_panel);
 
 				if (newfragment is MapsFragment)
 				{
-					if (toffl != null)
-						toffl.SetVisible(true);
+					if (toggleItem != null)
+						toggleItem.SetVisible(true);
 					// The right drawer holds the vehicle search list. It can be opened only while
 					// the map is shown.
 					drawerlayout.SetDrawerLockMode(DrawerLayout.LockModeUnlocked, mainRightLayout);
 				}
 				else
 				{
-					if (toffl != null)
-						toffl.SetVisible(false);
+					if (toggleItem != null)
+						toggleItem.SetVisible(false);
 					drawerlayout.SetDrawerLockMode(DrawerLayout.LockModeLockedClosed, mainRightLayout);
 				}
 				var transaction = SupportFragmentManager.BeginTransaction();

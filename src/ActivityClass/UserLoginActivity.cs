@@ -275,11 +275,11 @@ namespace Calritra.ActivityClass
                     System.Collections.Generic.List<Terminal> terminalList = new System.Collections.Generic.List<Terminal>();
                     // This flattens every company's terminals into one list, sorted by LongName
                     // for display.
-                    foreach (Company item1 in globalvar.UserCompaniesTerminals)
+                    foreach (Company company in globalvar.UserCompaniesTerminals)
                     {
-                        foreach (Terminal item2 in item1.TerminalList)
+                        foreach (Terminal terminal in company.TerminalList)
                         {
-                            terminalList.Add(item2);
+                            terminalList.Add(terminal);
                         }
                     }
 

@@ -11,12 +11,12 @@ namespace Calritra.BaseAdapters
     /// Menu adapter over a MainMenu list. The list is held by reference, so later changes to it
     /// appear after NotifyDataSetChanged.
     /// </summary>
-    public class CusotmListAdapter : BaseAdapter<MainMenu>
+    public class CustomListAdapter : BaseAdapter<MainMenu>
     {
         private Activity context;
         private List<MainMenu> list;
 
-        public CusotmListAdapter(Activity _context, List<MainMenu> _list)
+        public CustomListAdapter(Activity _context, List<MainMenu> _list)
         {
             context = _context;
             list = _list;

@@ -166,12 +166,12 @@ namespace Calritra.Global
         {
             if (string.IsNullOrEmpty(ServerAddress))
             {
-                string enderasFullFilename = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments), "serviceaddress.txt");
+                string fullFilename = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments), "serviceaddress.txt");
 
                 // Εάν υπάρχει το αρχείο "serviceaddress.txt" έχει γραφτεί ήδη η διεύθυνση του server που είχε γίνει save κατά την προηγούμενη χρήση. 
-                if (File.Exists(enderasFullFilename))
+                if (File.Exists(fullFilename))
                 {
-                    ServerAddress = File.ReadAllText(enderasFullFilename);
+                    ServerAddress = File.ReadAllText(fullFilename);
                 }
 
                 // Εάν εξακολουθεί να είναι κενό το "ServerAddress" επιστρέφει null.
@@ -191,11 +191,11 @@ namespace Calritra.Global
 
         private void ReadUserProfile()
         {
-            string enderasFullFilename = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments), "user.xml");
+            string fullFilename = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments), "user.xml");
 
-            if (File.Exists(enderasFullFilename))
+            if (File.Exists(fullFilename))
             {
-                using (TextReader reader = new StreamReader(enderasFullFilename))
+                using (TextReader reader = new StreamReader(fullFilename))
                 {
                     XmlSerializer ser = new XmlSerializer(typeof(UserInfo));
                     User = (UserInfo)ser.Deserialize(reader);
@@ -220,7 +220,7 @@ namespace Calritra.Global
             BasicHttpBinding _myBasicHttpBinding = new BasicHttpBinding();
             _myBasicHttpBinding.Name = "basicHttpBinding";
             _myBasicHttpBinding.MaxBufferSize = int.MaxValue;
-            _myBasicHttpBinding.MaxReceivedMessageSize = 2147483647;
+            _myBasicHttpBinding.MaxReceivedMessageSize = int.MaxValue;
             _myBasicHttpBinding.AllowCookies = true;
             _myBasicHttpBinding.UseDefaultWebProxy = false;
 

@@ -5,23 +5,23 @@ namespace Calritra.Helpers
 {
     public class DataSetObserverClass : DataSetObserver
     {
-        PinnedSectionListView mcontext;
+        PinnedSectionListView mListView;
 
-        public DataSetObserverClass(PinnedSectionListView context)
+        public DataSetObserverClass(PinnedSectionListView listView)
         {
-            mcontext = context;
+            mListView = listView;
         }
 
         #region implemented abstract members of DataSetObserver
 
         public override void OnChanged()
         {
-            mcontext.recreatePinnedShadow();
+            mListView.recreatePinnedShadow();
         }
 
         public override void OnInvalidated()
         {
-            mcontext.recreatePinnedShadow();
+            mListView.recreatePinnedShadow();
         }
 
         #endregion

@@ -6,47 +6,47 @@ namespace Calritra.Helpers
     public class OnScrollListener : Java.Lang.Object, Android.Widget.AbsListView.IOnScrollListener
     {
 
-        PinnedSectionListView mContext;
+        PinnedSectionListView mListView;
 
-        public OnScrollListener(PinnedSectionListView context)
+        public OnScrollListener(PinnedSectionListView listView)
         {
-            mContext = context;
+            mListView = listView;
         }
 
         public void OnScroll(AbsListView view, int firstVisibleItem, int visibleItemCount, int totalItemCount)
         {
-            if (mContext.mDelegateOnScrollListener != null)
+            if (mListView.mDelegateOnScrollListener != null)
             {
-                mContext.mDelegateOnScrollListener.OnScroll(view, firstVisibleItem, visibleItemCount, totalItemCount);
+                mListView.mDelegateOnScrollListener.OnScroll(view, firstVisibleItem, visibleItemCount, totalItemCount);
             }
 
-            var adapter = mContext.Adapter;
+            var adapter = mListView.Adapter;
 
             if (adapter == null || visibleItemCount == 0)
             {
                 return;
             } // nothing to do
-            if (mContext.isItemViewTypePinned(adapter, adapter.GetItemViewType(firstVisibleItem)))
+            if (mListView.isItemViewTypePinned(adapter, adapter.GetItemViewType(firstVisibleItem)))
             {
-                if (mContext.GetChildAt(0).Top == mContext.PaddingTop)
+                if (mListView.GetChildAt(0).Top == mListView.PaddingTop)
                 {
-                    mContext.destroyPinnedShadow();
+                    mListView.destroyPinnedShadow();
                 }
                 else
                 {
-                    mContext.ensureShadowForPosition(firstVisibleItem, firstVisibleItem, visibleItemCount);
+                    mListView.ensureShadowForPosition(firstVisibleItem, firstVisibleItem, visibleItemCount);
                 }
             }
             else
             { 
-                var pos = mContext.findCurrentSectionPosition(firstVisibleItem);
+                var pos = mListView.findCurrentSectionPosition(firstVisibleItem);
                 if (pos > -1)
                 {
-                    mContext.ensureShadowForPosition(pos, firstVisibleItem, visibleItemCount);
+                    mListView.ensureShadowForPosition(pos, firstVisibleItem, visibleItemCount);
                 }
                 else
                 {
-                    mContext.destroyPinnedShadow();
+                    mListView.destroyPinnedShadow();
                 }
             }
 
@@ -54,9 +54,9 @@ namespace Calritra.Helpers
 
         public void OnScrollStateChanged(AbsListView view, Android.Widget.ScrollState scrollState)
         {
-            if (mContext.mDelegateOnScrollListener != null)
+            if (mListView.mDelegateOnScrollListener != null)
             {
-                mContext.mDelegateOnScrollListener.OnScrollStateChanged(view, scrollState);
+                mListView.mDelegateOnScrollListener.OnScrollStateChanged(view, scrollState);
             }
         }
     }

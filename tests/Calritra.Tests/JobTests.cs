@@ -19,7 +19,7 @@ namespace Calritra.Tests
         {
             using var phone = new Phone(start: false);
             string shown = phone.Start();
-            Assert.Contains("> SplassScreenActivity", shown);
+            Assert.Contains("> SplashScreenActivity", shown);
             Assert.Contains("> UserLoginActivity", shown);
             phone.Do("back\nback");
             Assert.Null(phone.Top);

@@ -10,7 +10,7 @@ namespace Calritra.ActivityClass
     /// Description: SplashScreen Activity
     /// </summary>
     [Activity(MainLauncher = true, Theme = "@style/SplashTheme", NoHistory = true, ScreenOrientation = ScreenOrientation.Portrait)]
-    public class SplassScreenActivity : Activity
+    public class SplashScreenActivity : Activity
     {
         /// <summary>
         /// Description: On Create event
