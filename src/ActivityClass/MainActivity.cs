@@ -626,8 +626,8 @@ namespace Calritra.ActivityClass
 										//online
 										t.IsOnline = true;
 										t.OnlineDate = lp.LogDate;
-										// Going online resets the trip distance. Line 589 then
-										// adds each record's Distance to this running total.
+										// Going online resets the trip distance. The Distance line
+										// after the switch adds each record's Distance to this running total.
 										t.Distance = 0;
 										// IsOnOff tells UpdateTerminalOnOffImage to redraw the
 										// right-hand list, because the online/offline icon
@@ -679,9 +679,8 @@ namespace Calritra.ActivityClass
 						globalvar.LastPk = e.Result.Result.Max(x => x.Pk);
 						StartTerminalMonitoring();
 					}
-					catch (Exception ex)
+					catch (Exception)
 					{
-						var msg = ex.Message;
 						// A batch that fails is passed over, so that polling goes on.
 						globalvar.LastPk = e.Result.Result.Max(x => x.Pk);
 						StartTerminalMonitoring();
@@ -850,7 +849,7 @@ namespace Calritra.ActivityClass
 			base.OnBackPressed();
 			if (SupportFragmentManager.BackStackEntryCount > 0)
 			{
-				// The back-stack entry name is the menu position written at line 730, so it maps
+				// The back-stack entry name is the menu position written by ListItemClicked, so it maps
 				// straight to listmenu and the checked drawer row.
 				int position = Convert.ToInt32(SupportFragmentManager.GetBackStackEntryAt(SupportFragmentManager.BackStackEntryCount - 1).Name);
 				title = listmenu[position].Title;

@@ -193,7 +193,7 @@ namespace Calritra.BaseAdapters
         {
             // v is the clicked imgMapCenter; FindViewById returns the view itself when its own id
             // matches.
-            string terminalId = ((Android.Views.View)v.FindViewById<Android.Widget.ImageView>(Resource.Id.imgMapCenter)).Tag.ToString();
+            string terminalId = v.FindViewById<ImageView>(Resource.Id.imgMapCenter).Tag.ToString();
             // The hosting activity must be a MainActivity, or this cast throws.
             MainActivity main = (MainActivity)context;
             main.VehicleListMapCenter(terminalId);

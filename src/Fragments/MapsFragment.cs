@@ -152,7 +152,7 @@ namespace Calritra.Fragments
                             .SetTitle(string.Format("{0} ({1})", t.LongName, t.ShortName))
                             .SetSnippet(t.Address)
                             .SetIcon(BitmapDescriptorFactory.FromResource(t.IsOnline ? Resource.Drawable.carOnlineIcon : Resource.Drawable.carOfflineIcon))
-                            .SetRotation((float)t.Direction.Value)
+                            .SetRotation(t.Direction.Value)
                             .Flat(true)
                             .Anchor(0.5f, 0.5f);
 
@@ -213,7 +213,7 @@ namespace Calritra.Fragments
                     lmarker.SetIcon(BitmapDescriptorFactory.FromBitmap(GetLabelIcon(t)));
                     lmarker.Snippet = t.Address;
                     tmarker.Snippet = t.Address;
-                    tmarker.Rotation = (float)t.Direction.Value;
+                    tmarker.Rotation = t.Direction.Value;
                     tmarker.SetIcon(BitmapDescriptorFactory.FromResource(t.IsOnline ? Resource.Drawable.carOnlineIcon : Resource.Drawable.carOfflineIcon));
                     lmarker.Position = tmarker.Position = new LatLng(t.Latitude.Value, t.Longitude.Value);
                     if (t.KeepCenter && !CheckVisibility(tmarker) && map != null)
@@ -267,8 +267,7 @@ namespace Calritra.Fragments
 
         public View GetInfoContents(Marker marker)
         {
-            View infoView = null;
-            infoView = Activity.LayoutInflater.Inflate(Resource.Layout.map_custom_infowindow, null);
+            View infoView = Activity.LayoutInflater.Inflate(Resource.Layout.map_custom_infowindow, null);
             var txtSnippetTitle = infoView.FindViewById<TextView>(Resource.Id.txtSnippetTitle);
             var txtSnippetDetail = infoView.FindViewById<TextView>(Resource.Id.txtSnippetDetail);
 
