@@ -626,8 +626,8 @@ namespace Calritra.ActivityClass
 										//online
 										t.IsOnline = true;
 										t.OnlineDate = lp.LogDate;
-										// Going online resets the trip distance. The Distance line
-										// after the switch adds each record's Distance to this running total.
+										// Going online resets the trip distance. The line after the
+										// switch then adds each record's Distance to this running total.
 										t.Distance = 0;
 										// IsOnOff tells UpdateTerminalOnOffImage to redraw the
 										// right-hand list, because the online/offline icon
@@ -849,8 +849,8 @@ namespace Calritra.ActivityClass
 			base.OnBackPressed();
 			if (SupportFragmentManager.BackStackEntryCount > 0)
 			{
-				// The back-stack entry name is the menu position written by ListItemClicked, so it maps
-				// straight to listmenu and the checked drawer row.
+				// The back-stack entry name is the menu position written by ListItemClicked, so it
+				// maps straight to listmenu and the checked drawer row.
 				int position = Convert.ToInt32(SupportFragmentManager.GetBackStackEntryAt(SupportFragmentManager.BackStackEntryCount - 1).Name);
 				title = listmenu[position].Title;
 				if (!drawerlayout.IsDrawerOpen((int)GravityFlags.Left))
